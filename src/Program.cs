@@ -13,14 +13,15 @@ namespace WebApi.ConsumingEndpoints
             Console.WriteLine("Start Consuming");
             Console.ReadLine();
 
+            var consuming =
             requester.GetAsync("http://localhost:8080/endpoints/episode/")
                 .ContinueWith(result =>
                 {
                     var response = result.Result;
 
-                    // A failure status throws here inside the continuation, so nothing is printed.
                     response.EnsureSuccessStatusCode();
 
+                    var reading =
                     response.Content.ReadAsAsync<JsonArray>().ContinueWith(readResult =>
                     {
                         foreach (var entry in readResult.Result)
@@ -28,10 +29,10 @@ namespace WebApi.ConsumingEndpoints
                             Console.WriteLine(entry); 
                         }
                     });
+                    reading.Wait();
                     
                 });
-          // This ReadLine keeps the process alive while the continuations run on pool threads;
-          // pressing Enter before the reply arrives ends the program without printing.
+          consuming.Wait();
           Console.ReadLine();
         }
     }
